@@ -1,3 +1,4 @@
+[assembly: Microsoft.Windows.Design.Metadata.ProvideMetadata(typeof(Infragistics.Controls.Charts.OlapDesign.MetadataStore))]
 namespace Infragistics.Controls.Charts.OlapDesign
 {
     using System;
