@@ -17,7 +17,7 @@ namespace Microsoft.Windows.Design
         public static readonly ToolboxBrowsableAttribute Yes = new ToolboxBrowsableAttribute(true);
         public static readonly ToolboxBrowsableAttribute No = new ToolboxBrowsableAttribute(false);
 
-        public ToolboxBrowsableAttribute(bool browsable)
+        private ToolboxBrowsableAttribute(bool browsable)
         {
             Browsable = browsable;
         }
