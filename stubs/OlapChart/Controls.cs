@@ -1,5 +1,5 @@
 // Stand-in for the control assembly: the OLAP pie chart's WPF controls are not rebuilt here. These are plain classes
-// with exactly the properties that MetadataStore_1.cs names for them, so that the designer has types to describe.
+// with exactly the properties that MetadataStore.cs names for them, so that the designer has types to describe.
 namespace Infragistics.Controls.Charts
 {
     public class OlapAxis
