@@ -12,9 +12,9 @@ namespace Infragistics.Controls.Charts.OlapDesign
     internal class MetadataStore : IProvideAttributeTable
     {
         // The ToolboxBrowsableBehavior enum is looked up by reflection, since it is not available in every designer version.
-        static byte _toolBoxBrowsableBehaviur_AddedByDefault = 0;
+        static byte _toolBoxBrowsableBehavior_AddedByDefault = 0;
         static byte _toolBoxBrowsableBehavior_CanBeAdded = 1;
-        static byte _toolBoxBrowsableBehaviur_Disabled = 2;
+        static byte _toolBoxBrowsableBehavior_Disabled = 2;
         internal static Type ToolboxBrowsableBehaviorType = typeof(ToolboxBrowsableAttribute).Assembly.GetExportedTypes().FirstOrDefault((type) => type.Name == "ToolboxBrowsableBehavior");
         private static Attribute ConstructToolboxBrowsableAttribute(bool isVS, bool supportsToolboxBrowsableBehavior, bool hideFromToolbox, bool couldBeAddedToToolboxManually, bool shouldAddIfNotVS)
         {
@@ -28,11 +28,11 @@ namespace Infragistics.Controls.Charts.OlapDesign
                 }
                 else if (hideFromToolbox)
                 {
-                    toolboxBrowsableBehaviorType = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehaviur_Disabled);
+                    toolboxBrowsableBehaviorType = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_Disabled);
                 }
                 else
                 {
-                    toolboxBrowsableBehaviorType = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehaviur_AddedByDefault);
+                    toolboxBrowsableBehaviorType = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_AddedByDefault);
                 }
                 if (toolboxBrowsableBehaviorType != null)
                     toolboxAttribute = (Attribute)Activator.CreateInstance(typeof(ToolboxBrowsableAttribute), new object[] { toolboxBrowsableBehaviorType });
