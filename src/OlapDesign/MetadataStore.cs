@@ -19,23 +19,23 @@ namespace Infragistics.Controls.Charts.OlapDesign
         private static Attribute ConstructToolboxBrowsableAttribute(bool isVS, bool supportsToolboxBrowsableBehavior, bool hideFromToolbox, bool couldBeAddedToToolboxManually, bool shouldAddIfNotVS)
         {
             Attribute toolboxAttribute = null;
-            object toolboxBrowsableBehaviorType = null;
+            object toolboxBrowsableBehavior = null;
             if (supportsToolboxBrowsableBehavior && isVS)
             {
                 if (hideFromToolbox && couldBeAddedToToolboxManually)
                 {
-                    toolboxBrowsableBehaviorType = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_CanBeAdded);
+                    toolboxBrowsableBehavior = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_CanBeAdded);
                 }
                 else if (hideFromToolbox)
                 {
-                    toolboxBrowsableBehaviorType = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_Disabled);
+                    toolboxBrowsableBehavior = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_Disabled);
                 }
                 else
                 {
-                    toolboxBrowsableBehaviorType = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_AddedByDefault);
+                    toolboxBrowsableBehavior = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_AddedByDefault);
                 }
-                if (toolboxBrowsableBehaviorType != null)
-                    toolboxAttribute = (Attribute)Activator.CreateInstance(typeof(ToolboxBrowsableAttribute), new object[] { toolboxBrowsableBehaviorType });
+                if (toolboxBrowsableBehavior != null)
+                    toolboxAttribute = (Attribute)Activator.CreateInstance(typeof(ToolboxBrowsableAttribute), new object[] { toolboxBrowsableBehavior });
             }
             else if (isVS)
             {
